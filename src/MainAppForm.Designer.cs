@@ -587,13 +587,14 @@ namespace SyteRo
             // buttonSaveLog
             // 
             this.buttonSaveLog.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.buttonSaveLog.Location = new System.Drawing.Point(266, 943);
+            this.buttonSaveLog.Location = new System.Drawing.Point(488, 775);
             this.buttonSaveLog.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.buttonSaveLog.Name = "buttonSaveLog";
             this.buttonSaveLog.Size = new System.Drawing.Size(231, 49);
             this.buttonSaveLog.TabIndex = 22;
             this.buttonSaveLog.Text = "Save";
             this.buttonSaveLog.UseVisualStyleBackColor = true;
+            this.buttonSaveLog.Click += new System.EventHandler(this.ButtonSaveLog_Click);
             // 
             // btnCopyOutput
             // 

@@ -144,6 +144,10 @@ namespace SyteRo
             this.comboBoxStorageEndpoints.DataSource = migrationManager.CurrentIronBoxDXStorageEndpointList;
             this.comboBoxStorageEndpoints.DropDownStyle = ComboBoxStyle.DropDownList;
 
+            // Mono's ComboBox drops its selection when a bound list of two or more items changes, so follow the list's position again
+            migrationManager.CurrentIronBoxDXOrganizationsList.ListChanged += (s, e) => selectListPosition(this.dxOrgComboBox);
+            migrationManager.CurrentIronBoxDXStorageEndpointList.ListChanged += (s, e) => selectListPosition(this.comboBoxStorageEndpoints);
+
             this.txtBoxOutput.ScrollBars = ScrollBars.Vertical;
             this.txtBoxOutput.ReadOnly = true;
 
@@ -250,6 +254,16 @@ namespace SyteRo
         {
             DXStorageEndpointItem selectedStorage = (DXStorageEndpointItem)comboBoxStorageEndpoints?.SelectedItem;
             return selectedStorage != null;
+        }
+
+        private void selectListPosition(ComboBox comboBox)
+        {
+            int position = comboBox.BindingContext[comboBox.DataSource].Position;
+
+            if (comboBox.SelectedIndex != position)
+            {
+                comboBox.SelectedIndex = position;
+            }
         }
 
         private void enableMigrateButton()
