@@ -35,7 +35,7 @@ namespace Auth0.OidcClient
 
         public Task<LoginResult> LoginAsync(object extraParameters = null)
         {
-            return Task.Run(() =>
+            return StubStore.Answer(() =>
             {
                 SignInUser user = StubStore.Load().dxUsers.FirstOrDefault();
                 return user == null

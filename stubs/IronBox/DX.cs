@@ -28,7 +28,7 @@ namespace IronBox.Core.Client.DX
 
         protected Task<T> Read<T>(Func<StubStore, SignInUser, T> read) where T : class
         {
-            return Task.Run(() =>
+            return StubStore.Answer(() =>
             {
                 var store = StubStore.Load();
                 var user = FindUser(store);
@@ -38,7 +38,7 @@ namespace IronBox.Core.Client.DX
 
         protected Task<RESTContainerResponse> ChangeContainer(string containerPublicID, Action<DXContainer> change)
         {
-            return Task.Run(() =>
+            return StubStore.Answer(() =>
             {
                 var store = StubStore.Load();
                 var user = FindUser(store);
@@ -80,7 +80,7 @@ namespace IronBox.Core.Client.DX
 
         public Task<RESTContainerResponse> CreateSSECloudContainerAsync(RESTCreateSSEContainerRequest request)
         {
-            return Task.Run(() =>
+            return StubStore.Answer(() =>
             {
                 var store = StubStore.Load();
                 var user = FindUser(store);

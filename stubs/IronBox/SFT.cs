@@ -35,7 +35,7 @@ namespace IronBoxSFT
 
         public Task<List<ContainerInfo>> GetContainersInContextAsync()
         {
-            return Task.Run(() => credentials.FindAccount(StubStore.Load())?.containers.Select(c => new ContainerInfo { ContainerName = c.name, ContainerID = c.id }).ToList());
+            return StubStore.Answer(() => credentials.FindAccount(StubStore.Load())?.containers.Select(c => new ContainerInfo { ContainerName = c.name, ContainerID = c.id }).ToList());
         }
 
         public void DownloadFileFromContainer(long containerID, long blobID, string filePath)

@@ -32,7 +32,7 @@ namespace IronBoxSFTExtendedAPIClient
 
         private Task<T> Read<T>(long containerID, Func<SFTContainer, T> read) where T : class
         {
-            return Task.Run(() =>
+            return StubStore.Answer(() =>
             {
                 var container = FindContainer(StubStore.Load(), containerID);
                 var result = container == null ? null : read(container);
@@ -46,7 +46,7 @@ namespace IronBoxSFTExtendedAPIClient
 
         private Task<SFTResponse> Change(long containerID, Action<SFTContainer> change, Func<SFTContainer, bool> canChange = null)
         {
-            return Task.Run(() =>
+            return StubStore.Answer(() =>
             {
                 var store = StubStore.Load();
                 var container = FindContainer(store, containerID);

@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading.Tasks;
 using IronBox.Auth0.Clients;
 using IronBox.Core.Client.DX;
 using IronBox.Core.Client.DX.Management;
@@ -23,6 +24,15 @@ namespace IronBox.Core.Transport
         private static string StorePath
         {
             get { return Environment.GetEnvironmentVariable("STUB_STORE") ?? throw new InvalidOperationException("STUB_STORE does not name the store file"); }
+        }
+
+        /// <summary>
+        /// Answers a call as a service does: later, once the caller has yielded, never at once.
+        /// </summary>
+        public static async Task<T> Answer<T>(Func<T> call)
+        {
+            await Task.Yield();
+            return call();
         }
 
         public static StubStore Load()

@@ -94,23 +94,27 @@ namespace SyteRo.Tests
 
         public string Output
         {
-            get { return On(() => Get<TextBox>("txtBoxOutput").Text); }
+            get { return On(() => Form.IsDisposed ? "" : Get<TextBox>("txtBoxOutput").Text); }
         }
 
         /// <summary>
-        /// Waits until the condition holds on the UI thread, closing message boxes meanwhile.
+        /// Waits until the condition holds and the form has settled: no dialog open and the log
+        /// unchanged for a while. Message boxes are closed meanwhile.
         /// </summary>
         public void WaitFor(Func<bool> condition)
         {
             var deadline = DateTime.Now.AddSeconds(30);
-            while (!On(condition))
+            string last = null;
+            for (int steady = 0; steady < 5; Thread.Sleep(50))
             {
                 On(CloseMessageBoxes);
+                var state = On(() => condition() && Application.OpenForms.Count == (Form.IsDisposed ? 0 : 1) ? Output : null);
+                steady = state != null && state == last ? steady + 1 : 0;
+                last = state;
                 if (DateTime.Now > deadline)
                 {
                     throw new TimeoutException("Form did not get there; output:\n" + Output);
                 }
-                Thread.Sleep(50);
             }
         }
 
@@ -140,11 +144,8 @@ namespace SyteRo.Tests
 
         public void Dispose()
         {
-            On(() =>
-            {
-                CloseMessageBoxes();
-                Form.Dispose();
-            });
+            WaitFor(() => true);
+            On(() => Form.Dispose());
         }
     }
 }

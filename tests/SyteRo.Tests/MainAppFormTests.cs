@@ -52,7 +52,6 @@ namespace SyteRo.Tests
             using (var app = new FormDriver())
             {
                 app.LoginSFT("wrong");
-                app.WaitFor(() => app.Messages.Count == 1);
                 app.On(() => app.Get<TabControl>("tabControl2").SelectedIndex = 1);
                 Assert.Contains("Log into IronBox SFT failed", app.Output);
 

@@ -32,7 +32,7 @@ namespace SyteRo.Tests
                     new SFTContainer
                     {
                         id = 1001, name = "Quarterly Reports", description = "Finance", enabled = true,
-                        uploadNotificationList = "alice@example.com, not-an-email,bob@example.com",
+                        uploadNotificationList = "alice@example.com,not-an-email, bob@example.com",
                         downloadNotificationList = "carol@example.com",
                         blobs =
                         {
