@@ -22,43 +22,45 @@ namespace IronBoxSFTExtendedAPIClient
             credentials = new SFTAuthPostRequest { Email = email, Password = password, Context = context };
         }
 
-        private SFTContainer FindContainer(StubStore store, long containerID)
+        private SFTContainer FindContainer(StubStore store, long containerID, Func<SFTContainer, bool> hasSettings)
         {
             var account = credentials.FindAccount(store);
             var container = account?.containers.FirstOrDefault(c => c.id == containerID);
-            lastErrorMessage = account == null ? "Invalid credentials" : container == null ? "Container " + containerID + " not found" : null;
-            return container;
+            lastErrorMessage = account == null ? "Invalid credentials"
+                : container == null ? "Container " + containerID + " not found"
+                : hasSettings != null && !hasSettings(container) ? "Container " + containerID + " has no such settings"
+                : null;
+            return lastErrorMessage == null ? container : null;
         }
 
-        private Task<T> Read<T>(long containerID, Func<SFTContainer, T> read) where T : class
+        private Task<T> Read<T>(long containerID, Func<SFTContainer, T> read, Func<SFTContainer, bool> hasSettings = null) where T : class
         {
             return StubStore.Answer(() =>
             {
-                var container = FindContainer(StubStore.Load(), containerID);
-                var result = container == null ? null : read(container);
-                if (container != null && result == null)
-                {
-                    lastErrorMessage = "Container " + containerID + " has no such settings";
-                }
-                return result;
+                var container = FindContainer(StubStore.Load(), containerID, hasSettings);
+                return container == null ? null : read(container);
             });
         }
 
-        private Task<SFTResponse> Change(long containerID, Action<SFTContainer> change, Func<SFTContainer, bool> canChange = null)
+        private Task<SFTResponse> Change(long containerID, Action<SFTContainer> change, Func<SFTContainer, bool> hasSettings = null)
         {
             return StubStore.Answer(() =>
             {
                 var store = StubStore.Load();
-                var container = FindContainer(store, containerID);
-                if (container == null || (canChange != null && !canChange(container)))
+                var container = FindContainer(store, containerID, hasSettings);
+                if (container == null)
                 {
-                    lastErrorMessage = lastErrorMessage ?? "Container " + containerID + " has no such settings";
                     return null;
                 }
                 change(container);
                 store.Save();
                 return new SFTResponse { success = true };
             });
+        }
+
+        private static bool HasEasyAccess(SFTContainer container)
+        {
+            return container.easyAccess != null;
         }
 
         public Task<ContainerMetaDataResponse> GetContainerMetaData(long containerID)
@@ -88,12 +90,12 @@ namespace IronBoxSFTExtendedAPIClient
 
         public Task<EasyAccessMetaDataResponse> GetContainerEasyAccessMetaDataAsync(long containerID)
         {
-            return Read(containerID, c => c.easyAccess);
+            return Read(containerID, c => c.easyAccess, HasEasyAccess);
         }
 
         public Task<SFTResponse> SetEasyAccessForwardingAsync(long containerID, string forwardingUrl)
         {
-            return Change(containerID, c => c.easyAccess.forwardingUrl = forwardingUrl, c => c.easyAccess != null);
+            return Change(containerID, c => c.easyAccess.forwardingUrl = forwardingUrl, HasEasyAccess);
         }
     }
 
