@@ -350,7 +350,7 @@ namespace SyteRo
                             copyACLs = checkBoxCopyACLs.Checked,
                             copyData = checkBoxCopyFiles.Checked,
                             useCustomDataTTL = checkBoxUseCustomDataExpiration.Checked,
-                            customDataTTL = Convert.ToInt64(textBoxCustomDataTTL.Text),
+                            customDataTTL = checkBoxUseCustomDataExpiration.Checked ? Convert.ToInt64(textBoxCustomDataTTL.Text) : 0,
                             downloadNotificationList = oldSFTContainerMetaData.downloadNotificationList.CreateStrListFromCSV(true).Where(x => x.IsValidEmail()).ToList(), // Filter valid emails
                             enableDXContainer = checkBoxEnableDXContainer.Checked,
                             newSFTContainerNameAfterMigration = oldSFTContainerMetaData.name + textBoxNewSFTContainerNameAfterMigrationSuffix.Text,
@@ -556,12 +556,14 @@ namespace SyteRo
                         else
                         {
                             this.showAlertError("Unable to load storage endpoints from IronBox DX");
+                            this.auth0AccessTokenData = null;
                             return;
                         }
                     }
                     else
                     {
                         this.showAlertError("Unable to load user profile from IronBox DX");
+                        this.auth0AccessTokenData = null;
                         return;
                     }
                 } else

@@ -527,7 +527,8 @@ namespace SyteRo.Models
 
                             //create a temp file to download to
                             var tempFilePath = Path.GetTempFileName();
-
+                            try
+                            {
                             logToStatusDialog("Downloading IronBox SFT file: " + SourceSFTBlob.BlobName);
                             this.logToOutputWindow(String.Format("Downloading IronBox SFT file [{0}] with ID [{1}]", SourceSFTBlob.BlobName, SourceSFTBlob.BlobID), false);
                             // Downloaded synchronously into a temp file created by
@@ -561,9 +562,12 @@ namespace SyteRo.Models
                             }
    
                             this.logToOutputWindow(String.Format("Completed upload of file [{0}] with ID [{1}] to IronBox DX as blob with public ID [{2}]", SourceSFTBlob.BlobName, SourceSFTBlob.BlobID, newCreatedDXStorageBlobPublicID), false);
-
-                            //delete the temp file
-                            File.Delete(tempFilePath);
+                            }
+                            finally
+                            {
+                                //delete the temp file, also when the download or upload fails
+                                File.Delete(tempFilePath);
+                            }
 
                         }
 
