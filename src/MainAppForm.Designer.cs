@@ -317,7 +317,7 @@ namespace SyteRo
             this.checkBoxDisableIronBoxSFTContainer.TabIndex = 22;
             this.checkBoxDisableIronBoxSFTContainer.Text = "Disable IronBox SFT 1.0 container after migration";
             this.checkBoxDisableIronBoxSFTContainer.UseVisualStyleBackColor = true;
-            this.checkBoxDisableIronBoxSFTContainer.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.checkBoxDisableIronBoxSFTContainer.CheckedChanged += new System.EventHandler(this.checkBoxDisableIronBoxSFTContainer_CheckedChanged);
             // 
             // textBoxNewSFTContainerNameAfterMigrationSuffix
             // 
@@ -648,8 +648,8 @@ namespace SyteRo
             this.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.Name = "MainAppForm";
             this.Text = "Form1";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainAppForm_FormClosing);
+            this.Load += new System.EventHandler(this.MainAppForm_Load);
             this.MouseClick += new System.Windows.Forms.MouseEventHandler(this.MainAppForm_MouseClick);
             this.groupBoxLogIntoSFT.ResumeLayout(false);
             this.groupBoxLogIntoSFT.PerformLayout();

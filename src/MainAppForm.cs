@@ -465,12 +465,12 @@ namespace SyteRo
             sftContainerMasterList.Where(x => x.Name.ToUpper().Contains(txtBoxSearchSFTContainers.Text.ToUpper()) || x.ContainerID.ToString().Contains(txtBoxSearchSFTContainers.Text)).ToList().ForEach(x => sftContainersBindingList.Add(x));
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void MainAppForm_Load(object sender, EventArgs e)
         {
             return;
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void MainAppForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             SaveSFTSettings();
         }
@@ -688,7 +688,7 @@ namespace SyteRo
             MigrateSelectedContainerButton_Click(sender, e);
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void checkBoxDisableIronBoxSFTContainer_CheckedChanged(object sender, EventArgs e)
         {
 
         }
