@@ -162,20 +162,18 @@ namespace SyteRo.Models
                 // shown.
                 this.CurrentIronBoxSFTContainerList.Clear();
 
-                foreach (var ContainerInfo in containers)
+                foreach (var containerInfo in containers)
                 {
-                    var cellContent = new SFTContainerItem()
+                    CurrentIronBoxSFTContainerList.Add(new SFTContainerItem()
                     {
-                        Name = ContainerInfo.ContainerName,
-                        ContainerID = ContainerInfo.ContainerID,
-                    };
-
-                    CurrentIronBoxSFTContainerList.Add(cellContent);
+                        Name = containerInfo.ContainerName,
+                        ContainerID = containerInfo.ContainerID,
+                    });
 
                 }
 
             }
-            catch (Exception exc)
+            catch (Exception)
             {
 
                 return false;
@@ -188,11 +186,11 @@ namespace SyteRo.Models
         /// Load a IronBox access token of the user's account, this access token will have an associated list of IronBox organizations
         /// that can be read with the GetOrganizations function.
         /// </summary>
-        /// <param name="auth0AcessToken"></param>
-        public void LoadAccessToken(string auth0AcessToken)
+        /// <param name="auth0AccessToken"></param>
+        public void LoadAccessToken(string auth0AccessToken)
         {
             // Replaces any earlier token; organizations already loaded are not cleared here.
-            this.ironboxDXAccessToken = auth0AcessToken;
+            this.ironboxDXAccessToken = auth0AccessToken;
         }
 
         public void ClearAccessToken()
@@ -351,16 +349,14 @@ namespace SyteRo.Models
 
             if (currentUserProfile != null)
             {
-                foreach (var ii in currentUserProfile.OrganizationMemberships)
+                foreach (var organizationMembership in currentUserProfile.OrganizationMemberships)
                 {
-                    var cellContent = new DXOrgItem()
+                    CurrentIronBoxDXOrganizationsList.Add(new DXOrgItem()
                     {
-                        Name = ii.OrganizationDisplayName,
-                        PublicID = ii.OrganizationPublicID,
-                        HostName = ii.OrganizationHostName
-                    };
-
-                    CurrentIronBoxDXOrganizationsList.Add(cellContent);
+                        Name = organizationMembership.OrganizationDisplayName,
+                        PublicID = organizationMembership.OrganizationPublicID,
+                        HostName = organizationMembership.OrganizationHostName
+                    });
 
                 }
 
@@ -509,15 +505,15 @@ namespace SyteRo.Models
                     // Only blobs in state 2 are listed, as the inline note says.
                     var blobInfoGetResponse = await sftExtendedClient.GetContainerBlobInfoListByStateAsync(manifest.selectedSFTContainerID, 2 /*2 is the filestate enum for "AVAILABLE" */);
 
-                    foreach (var SourceSFTBlob in blobInfoGetResponse.BlobInfoArray)
+                    foreach (var sourceSFTBlob in blobInfoGetResponse.BlobInfoArray)
                     {
 
                         // Zero-byte blobs are skipped, so empty files never reach the new
                         // container.
-                        if (SourceSFTBlob.SizeBytes <= 0)
+                        if (sourceSFTBlob.SizeBytes <= 0)
 
                         {
-                            this.logToOutputWindow(String.Format("Skipping blob {0} with ID {1} because it is zero bytes", SourceSFTBlob.BlobName, SourceSFTBlob.BlobID), false);
+                            this.logToOutputWindow(String.Format("Skipping blob {0} with ID {1} because it is zero bytes", sourceSFTBlob.BlobName, sourceSFTBlob.BlobID), false);
                         }
                         else
                         {
@@ -529,16 +525,16 @@ namespace SyteRo.Models
                             var tempFilePath = Path.GetTempFileName();
                             try
                             {
-                            logToStatusDialog("Downloading IronBox SFT file: " + SourceSFTBlob.BlobName);
-                            this.logToOutputWindow(String.Format("Downloading IronBox SFT file [{0}] with ID [{1}]", SourceSFTBlob.BlobName, SourceSFTBlob.BlobID), false);
+                            logToStatusDialog("Downloading IronBox SFT file: " + sourceSFTBlob.BlobName);
+                            this.logToOutputWindow(String.Format("Downloading IronBox SFT file [{0}] with ID [{1}]", sourceSFTBlob.BlobName, sourceSFTBlob.BlobID), false);
                             // Downloaded synchronously into a temp file created by
                             // Path.GetTempFileName.
-                            sftClient.DownloadFileFromContainer(manifest.selectedSFTContainerID, SourceSFTBlob.BlobID, tempFilePath);
+                            sftClient.DownloadFileFromContainer(manifest.selectedSFTContainerID, sourceSFTBlob.BlobID, tempFilePath);
 
                             //read the file stream, and upload it to IronBox DX
 
                             logToStatusDialog("Uploading file to IronBox DX");
-                            this.logToOutputWindow(String.Format("Uploading downloaded SFT file [{0}] with ID [{1}] to IronBox DX", SourceSFTBlob.BlobName, SourceSFTBlob.BlobID), false);
+                            this.logToOutputWindow(String.Format("Uploading downloaded SFT file [{0}] with ID [{1}] to IronBox DX", sourceSFTBlob.BlobName, sourceSFTBlob.BlobID), false);
                             string newCreatedDXStorageBlobPublicID = null;
 
                             // Opened with FileShare.None and closed by the using block before the
@@ -550,7 +546,7 @@ namespace SyteRo.Models
                                 // partly copied and the DX container left in place.
                                 var containerUploadResponse = await dxClient.UploadSSECloudBlobAsync(new UploadSSEBlobRequest()
                                 {
-                                    blobName = SourceSFTBlob.BlobName,
+                                    blobName = sourceSFTBlob.BlobName,
                                     blobDescription = String.Empty,
                                     containerPublicID = createSSEContainerResponse.containerPublicID,
                                     sourceDataStream = fileToUploadStream,
@@ -561,7 +557,7 @@ namespace SyteRo.Models
                                 newCreatedDXStorageBlobPublicID = containerUploadResponse.BlobPublicID;
                             }
    
-                            this.logToOutputWindow(String.Format("Completed upload of file [{0}] with ID [{1}] to IronBox DX as blob with public ID [{2}]", SourceSFTBlob.BlobName, SourceSFTBlob.BlobID, newCreatedDXStorageBlobPublicID), false);
+                            this.logToOutputWindow(String.Format("Completed upload of file [{0}] with ID [{1}] to IronBox DX as blob with public ID [{2}]", sourceSFTBlob.BlobName, sourceSFTBlob.BlobID, newCreatedDXStorageBlobPublicID), false);
                             }
                             finally
                             {
