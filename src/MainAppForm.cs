@@ -197,7 +197,7 @@ namespace SyteRo
             // Load settings
             if (!string.IsNullOrEmpty(Settings.Default.sft_email))
             {
-                txtSFTEmail.Text = Convert.ToString(Settings.Default.sft_email);
+                txtSFTEmail.Text = Settings.Default.sft_email;
             }
 
             if (!string.IsNullOrEmpty(Settings.Default.sft_serverContext))

@@ -594,7 +594,7 @@ namespace SyteRo.Models
                             canWrite = aci.canWrite,
                             enabled = true,
                             containerPublicID = createSSEContainerResponse.containerPublicID,
-                            isAdmin = aci.isOwner || aci.isOwner,
+                            isAdmin = aci.isOwner,
                             userEmail = aci.email,
                         };
 
@@ -629,7 +629,7 @@ namespace SyteRo.Models
 
                 }
 
-                //disable the conatiner
+                //disable the container
                 if (manifest.disableSFTContainerAfterMigration)
                 {
 
